@@ -1,5 +1,4 @@
 using System;
-using System.Data.SQLite;
 using System.Windows.Forms;
 
 namespace AjansTakip
@@ -24,7 +23,7 @@ namespace AjansTakip
             {
                 MessageBox.Show("Lütfen firmanızın adını yazınız.");
             }
-            else if (Veritabani.Calistir("update Ayarlar set FirmaAdi=@FirmaAdi", new SQLiteParameter("@FirmaAdi", textBox1.Text.Trim())))
+            else if (Veritabani.Calistir("update Ayarlar set FirmaAdi=@FirmaAdi", "@FirmaAdi", textBox1.Text.Trim()))
             {
                 MessageBox.Show("Firma adı kaydedildi.");
             }

@@ -13,7 +13,15 @@ namespace AjansTakip
             OrtamiHazirla();
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new AnaForm());
+            Calistir(new AnaForm());
+        }
+
+        public static void Calistir(AnaForm ana)
+        {
+            // Mono's Application.Exit, called from a modal window (LisansSon's "Kapat", Hakkinda's update
+            // button), disposes the forms but ends only the modal loop: the program ends with its main window.
+            ana.Disposed += (s, e) => Environment.Exit(0);
+            Application.Run(ana);
         }
 
         public static void OrtamiHazirla()

@@ -1,5 +1,4 @@
 using System;
-using System.Data.SQLite;
 using System.Windows.Forms;
 
 namespace AjansTakip
@@ -15,7 +14,7 @@ namespace AjansTakip
 
         private void Listele()
         {
-            dataGridView1.DataSource = Veritabani.Tablo("Select ID,Sanatci AS'Sanatçı',TalepSayisi AS'Talep Sayısı' from Sanatcilar Where Silindi=@Silindi Order By Sanatci", new SQLiteParameter("@Silindi", 0));
+            dataGridView1.DataSource = Veritabani.Tablo("Select ID,Sanatci AS'Sanatçı',TalepSayisi AS'Talep Sayısı' from Sanatcilar Where Silindi=@Silindi Order By Sanatci", "@Silindi", 0);
             dataGridView1.Columns[0].Visible = false;
         }
 
@@ -30,7 +29,7 @@ namespace AjansTakip
             {
                 MessageBox.Show("Lütfen sanatçının adını yazınız.");
             }
-            else if (Veritabani.Calistir("insert into Sanatcilar (Sanatci,TalepSayisi,Silindi) values (@Sanatci,0,0)", new SQLiteParameter("@Sanatci", textBox1.Text.Trim())))
+            else if (Veritabani.Calistir("insert into Sanatcilar (Sanatci,TalepSayisi,Silindi) values (@Sanatci,0,0)", "@Sanatci", textBox1.Text.Trim()))
             {
                 textBox1.Clear();
                 Listele();
@@ -43,7 +42,7 @@ namespace AjansTakip
             {
                 MessageBox.Show("Lütfen silinecek sanatçıyı seçiniz.");
             }
-            else if (Veritabani.Calistir("update Sanatcilar set Silindi=@Silindi where ID=@ID", new SQLiteParameter("@Silindi", 1), new SQLiteParameter("@ID", dataGridView1.CurrentRow.Cells[0].Value)))
+            else if (Veritabani.Calistir("update Sanatcilar set Silindi=@Silindi where ID=@ID", "@Silindi", 1, "@ID", dataGridView1.CurrentRow.Cells[0].Value))
             {
                 Listele();
             }

@@ -1,5 +1,4 @@
 using System;
-using System.Data.SQLite;
 using System.Windows.Forms;
 
 namespace AjansTakip
@@ -17,11 +16,11 @@ namespace AjansTakip
         {
             comboBox1.DisplayMember = "Sanatci";
             comboBox1.ValueMember = "ID";
-            comboBox1.DataSource = Veritabani.Tablo("Select ID,Sanatci from Sanatcilar Where Silindi=@Silindi Order By Sanatci", new SQLiteParameter("@Silindi", 0));
+            comboBox1.DataSource = Veritabani.Tablo("Select ID,Sanatci from Sanatcilar Where Silindi=@Silindi Order By Sanatci", "@Silindi", 0);
             comboBox1.SelectedIndex = -1;
             comboBox2.DisplayMember = "FirmaAdi";
             comboBox2.ValueMember = "ID";
-            comboBox2.DataSource = Veritabani.Tablo("Select ID,FirmaAdi from IsOrtaklari Where Silindi=@Silindi Order By FirmaAdi", new SQLiteParameter("@Silindi", 0));
+            comboBox2.DataSource = Veritabani.Tablo("Select ID,FirmaAdi from IsOrtaklari Where Silindi=@Silindi Order By FirmaAdi", "@Silindi", 0);
             comboBox2.SelectedIndex = -1;
         }
 
@@ -34,7 +33,7 @@ namespace AjansTakip
             else if (Veritabani.Calistir("insert into Talepler (SanatciID,IsOrtagiID,Tarih) values (@SanatciID,@IsOrtagiID,@Tarih);"
                 + "update Sanatcilar set TalepSayisi=TalepSayisi+1 where ID=@SanatciID;"
                 + "update IsOrtaklari set IsSayisi=IsSayisi+1 where ID=@IsOrtagiID",
-                new SQLiteParameter("@SanatciID", comboBox1.SelectedValue), new SQLiteParameter("@IsOrtagiID", comboBox2.SelectedValue), new SQLiteParameter("@Tarih", dateTimePicker1.Value.Date)))
+                "@SanatciID", comboBox1.SelectedValue, "@IsOrtagiID", comboBox2.SelectedValue, "@Tarih", dateTimePicker1.Value.Date))
             {
                 MessageBox.Show("İş kaydedildi.");
                 comboBox1.SelectedIndex = -1;

@@ -10,7 +10,16 @@ namespace AjansTakip
     {
         static sqlbaglanti constring = new sqlbaglanti();
 
-        public static DataTable Tablo(string sorgu, params SQLiteParameter[] parametreler)
+        // parametreler: name, value, name, value, ...
+        static void ParametreleriEkle(SQLiteCommand komut, object[] parametreler)
+        {
+            for (int i = 0; i < parametreler.Length; i += 2)
+            {
+                komut.Parameters.AddWithValue((string)parametreler[i], parametreler[i + 1]);
+            }
+        }
+
+        public static DataTable Tablo(string sorgu, params object[] parametreler)
         {
             DataTable dt = new DataTable();
             try
@@ -19,7 +28,7 @@ namespace AjansTakip
                 using (SQLiteCommand komut = new SQLiteCommand(sorgu, baglan))
                 using (SQLiteDataAdapter da = new SQLiteDataAdapter(komut))
                 {
-                    komut.Parameters.AddRange(parametreler);
+                    ParametreleriEkle(komut, parametreler);
                     da.Fill(dt);
                 }
             }
@@ -30,14 +39,14 @@ namespace AjansTakip
             return dt;
         }
 
-        public static bool Calistir(string sorgu, params SQLiteParameter[] parametreler)
+        public static bool Calistir(string sorgu, params object[] parametreler)
         {
             try
             {
                 using (SQLiteConnection baglan = new SQLiteConnection(constring.genel))
                 using (SQLiteCommand komut = new SQLiteCommand(sorgu, baglan))
                 {
-                    komut.Parameters.AddRange(parametreler);
+                    ParametreleriEkle(komut, parametreler);
                     baglan.Open();
                     using (SQLiteTransaction islem = baglan.BeginTransaction())
                     {

@@ -16,7 +16,7 @@ class Program
     static void Main(string[] args)
     {
         int port = args.Length > 0 ? int.Parse(args[0]) : 18080;
-        kok = args.Length > 1 ? args[1] : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "www");
+        kok = args.Length > 1 ? args[1] : "www";
         var dinleyici = new TcpListener(IPAddress.Loopback, port);
         dinleyici.Start();
         Console.WriteLine("Internet: http://127.0.0.1:" + port + "/ " + kok);
