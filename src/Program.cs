@@ -1,6 +1,5 @@
 using System;
 using System.Globalization;
-using System.Threading;
 using System.Windows.Forms;
 
 namespace AjansTakip
@@ -19,9 +18,23 @@ namespace AjansTakip
         public static void Calistir(AnaForm ana)
         {
             // Mono's Application.Exit, called from a modal window (LisansSon's "Kapat", Hakkinda's update
-            // button), disposes the forms but ends only the modal loop: the program ends with its main window.
-            ana.Disposed += (s, e) => Environment.Exit(0);
-            Application.Run(ana);
+            // button), disposes the main window without closing events and sends the main loop's quit
+            // message to its destroyed handle: then the loop is ended here.
+            ApplicationContext baglam = new ApplicationContext(ana);
+            Timer bitir = new Timer { Interval = 1 };
+            bitir.Tick += (s, e) => Application.ExitThread();
+            bool kapandi = false;
+            ana.FormClosed += (s, e) => kapandi = true;
+            ana.Disposed += (s, e) =>
+            {
+                if (!kapandi)
+                {
+                    baglam.MainForm = null;
+                    bitir.Start();
+                }
+            };
+            Application.Run(baglam);
+            bitir.Dispose();
         }
 
         public static void OrtamiHazirla()
@@ -30,7 +43,7 @@ namespace AjansTakip
             // culture and the licence code reads character by character; Mono reads no such setting.
             CultureInfo kultur = (CultureInfo)CultureInfo.CurrentCulture.Clone();
             kultur.DateTimeFormat.ShortDatePattern = "dd.MM.yyyy";
-            Thread.CurrentThread.CurrentCulture = CultureInfo.DefaultThreadCurrentCulture = kultur;
+            System.Threading.Thread.CurrentThread.CurrentCulture = CultureInfo.DefaultThreadCurrentCulture = kultur;
             // Under Mono, WebClient's async download goes on in the UI thread's context, so the one that
             // AnaForm_Load starts could not end while Load waits for it; without that context it runs in
             // the background, as on .NET Framework.

@@ -20,7 +20,7 @@ namespace AjansTakip.Tests
     public static class Ortam
     {
         public const string Klasor = @"C:\Ajans Takip Programi\";
-        static readonly string www = Path.Combine(Path.GetTempPath(), "ajanstakip-www-" + Process.GetCurrentProcess().Id);
+        static readonly string www = Path.Combine(Path.GetTempPath(), "ajanstakip-www");
         static Process internet;
 
         public static void Hazirla()
@@ -120,7 +120,7 @@ namespace AjansTakip.Tests
                 pencereler.Mesaj += mesaj => Console.WriteLine(mesaj);
                 if (args.Length > 3)
                     pencereler.Acilinca(Type.GetType("AjansTakip." + args[2] + ", AjansTakip"), form => Tikla(form, args[3]));
-                pencereler.Baslat(ana => { if (args.Length > 1) Tikla(ana, args[1]); }, Program.Calistir);
+                pencereler.Baslat(ana => { if (args.Length > 1) Tikla(ana, args[1]); });
             }
         }
     }
@@ -153,12 +153,12 @@ namespace AjansTakip.Tests
         }
 
         // Starts the main window as Program.Main does and runs the steps once it is shown.
-        public AnaForm Baslat(Action<AnaForm> adim, Action<AnaForm> calistir = null)
+        public AnaForm Baslat(Action<AnaForm> adim)
         {
             Program.OrtamiHazirla();
             var ana = new AnaForm();
             ana.Shown += (s, e) => ana.BeginInvoke((Action)(() => { Yap(() => adim(ana)); ana.Close(); }));
-            (calistir ?? Application.Run)(ana);
+            Program.Calistir(ana);
             ana.Dispose();
             if (hata != null)
                 throw new Exception("Adım başarısız; mesajlar: " + string.Join(" / ", Mesajlar), hata);
