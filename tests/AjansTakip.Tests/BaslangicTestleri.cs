@@ -23,6 +23,8 @@ namespace AjansTakip.Tests
                 Assert.Equal(new[] { "Mehmet", "Ayşe" }, sanatcilar);
                 Assert.Equal(new[] { "Kulüp B", "Otel A" }, firmalar);
                 Assert.Contains("Lisans Kontrolleriniz Tamamlandı. İyi Çalışmalar.", pencereler.Mesajlar);
+                Assert.DoesNotContain("Güncelleme dosyasına ulaşılamadı.", pencereler.Mesajlar);
+                Assert.DoesNotContain(CevrimiciTestleri.Soru, pencereler.Mesajlar);
                 Assert.True(File.Exists(Ortam.Klasor + "md5.txt"));
                 Assert.True(File.Exists(Ortam.Klasor + "dll.txt"));
             }

@@ -10,7 +10,7 @@ namespace AjansTakip.Tests
     // The update check, the updater, the backup and the remote help, through the stand-ins.
     public class CevrimiciTestleri
     {
-        const string Soru = "Yeni Sürüm Bulundu. Güncelleme Uygulansın mı?";
+        public const string Soru = "Yeni Sürüm Bulundu. Güncelleme Uygulansın mı?";
 
         static string Bekle(string kalip)
         {
@@ -22,18 +22,6 @@ namespace AjansTakip.Tests
                 Thread.Sleep(100);
             }
             return null;
-        }
-
-        [Fact]
-        public void GuncelSurumdeSoruSorulmaz()
-        {
-            Ortam.Hazirla();
-            using (var pencereler = new Pencereler())
-            {
-                pencereler.Baslat(ana => { });
-                Assert.DoesNotContain(Soru, pencereler.Mesajlar);
-                Assert.Contains("Sistem Sürüm Kontrolleriniz Yapıldı.", pencereler.Mesajlar);
-            }
         }
 
         [Fact]
