@@ -90,12 +90,12 @@ namespace AjansTakip.Tests
                 .Select(satir => string.Join("|", satir.Cells.Cast<DataGridViewCell>().Where(h => h.Visible).Select(h => Convert.ToString(h.Value)))).ToList();
         }
 
-        // Runs the program in another process (for the paths that end it with Environment.Exit), answering
-        // its Yes/No questions with cevap; returns what it printed: the messages it showed.
         public const int Surdu = -1;
 
-        // The program's exit code, or Surdu when it had not ended after a minute and was killed.
-        // With a button of the main window and a window type and its button, it clicks them in turn.
+        // Runs the program in another process (for the paths that end it), answering its Yes/No questions
+        // with cevap, and clicks a button of the main window, then one of the window of type pencere;
+        // returns the messages it showed, and in cikis its exit code, or Surdu when it had not ended after
+        // a minute and was killed.
         public static string Alt(string cevap, out int cikis, string anaButon = "", string pencere = "", string buton = "")
         {
             var bilgi = new ProcessStartInfo("mono", string.Join(" ", "AjansTakip.Tests.exe", cevap, anaButon, pencere, buton)) { UseShellExecute = false, RedirectStandardOutput = true, StandardOutputEncoding = Encoding.UTF8 };
