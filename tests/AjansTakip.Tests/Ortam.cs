@@ -30,7 +30,6 @@ namespace AjansTakip.Tests
                 File.Delete(dosya);
             Sql(File.ReadAllText("AjansTakipDB.sql"));
             Registry.CurrentUser.CreateSubKey(@"Control Panel\International").Close();
-            Program.OrtamiHazirla();
             Surum("2");
             if (internet == null)
             {
