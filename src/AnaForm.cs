@@ -394,6 +394,7 @@ namespace AjansTakip
         private string internetyazi;
         private string internetyaziLisansUcreti;
         private string yazi;
+        private volatile bool surumindiriliyor = false;
         public byte guncelleniyor = 0;
         public byte LisansSonGelen = 0;
         public int Updatee = 1;
@@ -578,7 +579,11 @@ namespace AjansTakip
                         LisansSon frm = new LisansSon();
                         frm.ShowDialog();
                     }
-                    Thread.Sleep(250);
+                    while (surumindiriliyor)
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(50);
+                    }
                     SurumBilgisiYaz();
                     SurumBilgisiOku();
                     SurumBilgisiOkuinternet();
@@ -649,6 +654,7 @@ namespace AjansTakip
         }
         void Completedtxt(object sender, AsyncCompletedEventArgs e)
         {
+            surumindiriliyor = false;
             MessageBox.Show("Sistem Sürüm Kontrolleriniz Yapıldı.", "Sistem Bilgi Kontrolü", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
 
@@ -677,6 +683,7 @@ namespace AjansTakip
             WebClient istek = new WebClient();
             istek.DownloadProgressChanged += new DownloadProgressChangedEventHandler(ProgressChangedtxt);
             istek.DownloadFileCompleted += new AsyncCompletedEventHandler(Completedtxt);
+            surumindiriliyor = true;
             istek.DownloadFileAsync(new Uri("http://www.updates.example/FileUpload/File/ajanstakip.txt"), @"C:" + "\\" + "Ajans Takip Programi" + "\\" + "Sistem" + "\\" + "ajanstakipguncelleme.txt");
         }
         public void LisansUcretibilgilerisil()

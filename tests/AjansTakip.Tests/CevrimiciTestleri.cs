@@ -1,6 +1,9 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -35,6 +38,50 @@ namespace AjansTakip.Tests
             Assert.DoesNotContain("Lisans Kontrolleriniz", cikti);
             Assert.NotEqual(Ortam.Surdu, cikis);
             Assert.StartsWith("Guncelle.exe başlatıldı", Bekle("Guncelle.log"));
+        }
+
+        // A slow network: a proxy in front of the stand-in internet holds the update server's file back a second.
+        static void YavasAktar(TcpClient istemci)
+        {
+            using (istemci)
+            using (var internet = new TcpClient("127.0.0.1", 18080))
+            {
+                var okuyucu = new StreamReader(istemci.GetStream(), Encoding.ASCII);
+                var istek = new StringBuilder();
+                for (string satir = okuyucu.ReadLine(); !string.IsNullOrEmpty(satir); satir = okuyucu.ReadLine())
+                    istek.Append(satir + "\r\n");
+                if (istek.ToString().Contains("ajanstakip.txt"))
+                    Thread.Sleep(1000);
+                byte[] baslik = Encoding.ASCII.GetBytes(istek + "\r\n");
+                internet.GetStream().Write(baslik, 0, baslik.Length);
+                internet.GetStream().CopyTo(istemci.GetStream());
+            }
+        }
+
+        [Fact]
+        public void GecGelenGuncellemeDosyasiBeklenir()
+        {
+            Ortam.Hazirla();
+            Ortam.Surum("3");
+            var yavas = new TcpListener(IPAddress.Loopback, 0);
+            yavas.Start();
+            new Thread(() => { while (true) { TcpClient istemci = yavas.AcceptTcpClient(); new Thread(() => YavasAktar(istemci)).Start(); } }) { IsBackground = true }.Start();
+            IWebProxy vekil = WebRequest.DefaultWebProxy;
+            WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", ((IPEndPoint)yavas.LocalEndpoint).Port);
+            try
+            {
+                using (var pencereler = new Pencereler())
+                {
+                    pencereler.Cevap = mesaj => DialogResult.No;
+                    pencereler.Baslat(ana => { });
+                    Assert.Contains(Soru, pencereler.Mesajlar);
+                    Assert.DoesNotContain("Güncelleme dosyasına ulaşılamadı.", pencereler.Mesajlar);
+                }
+            }
+            finally
+            {
+                WebRequest.DefaultWebProxy = vekil;
+            }
         }
 
         [Fact]
