@@ -2362,9 +2362,9 @@ namespace AjansTakip
                     cmd.Parameters.AddWithValue("@mac", MAC());
                     cmd.ExecuteNonQuery();
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-                    throw;
+                    string hata = ex.ToString();
                 }
                 finally
                 {
@@ -2454,9 +2454,9 @@ namespace AjansTakip
                     cmd.Parameters.AddWithValue("@aktif_pasif", 1);
                     cmd.ExecuteNonQuery();
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-                    throw;
+                    string hata = ex.ToString();
                 }
                 finally
                 {
