@@ -634,11 +634,11 @@ namespace AjansTakip
             {
                 try
                 {
-                    File.Delete(@"C:" + "\\" + "Ajans Takip Programi" + "\\" + "Sistem" + "\\" + "Calendar.NET.dll");
+                    File.Delete(@"C:" + "\\" + "Ajans Takip Programi" + "\\" + "Calendar.NET.dll");
+                    CalendardllIndir();
                     StreamWriter yazyedektxt = new StreamWriter(@"C:" + "\\" + "Ajans Takip Programi" + "\\" + "Sistem" + "\\" + "Calendartxt.txt");
                     yazyedektxt.WriteLine("Takvim Güncellendi.");
                     yazyedektxt.Close();
-                    CalendardllIndir();
                 }
                 catch (IOException errortxt)
                 {
@@ -650,7 +650,7 @@ namespace AjansTakip
         public void CalendardllIndir()
         {
             WebClient client = new WebClient();
-            client.DownloadFile("http://www.downloads.example/Dosyalar/Calendar.NET.dll", @"C:" + "\\" + "Ajans Takip Programi" + "\\" + "Calendar.NET.dll");
+            client.DownloadFile("https://www.downloads.example/Dosyalar/Calendar.NET.dll", @"C:" + "\\" + "Ajans Takip Programi" + "\\" + "Calendar.NET.dll");
         }
         void Completedtxt(object sender, AsyncCompletedEventArgs e)
         {
