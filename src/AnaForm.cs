@@ -2337,25 +2337,24 @@ namespace AjansTakip
         public void onlinecikis()
         {
             string baglan = constring.ajanda;
-            bool dizin = false;
+            bool baglantivarmi = false;
             SqlConnection connection = new SqlConnection(baglan);
             try
             {
                 connection.Open();
-                dizin = true;
+                baglantivarmi = true;
             }
             catch (Exception ex)
             {
                 string hata = ex.ToString();
-                dizin = false;
+                baglantivarmi = false;
                 connection.Close();
             }
-            if (dizin)
+            if (baglantivarmi)
             {
                 try
                 {
                     SqlCommand cmd = new SqlCommand();
-                    cmd = new SqlCommand();
                     cmd.Connection = connection;
                     cmd.CommandText = "update durum set   aktif_pasif = @aktif_pasif where  macadresi=@mac";
                     cmd.Parameters.AddWithValue("@aktif_pasif", 0);
@@ -2426,25 +2425,24 @@ namespace AjansTakip
         public void Onlinebaglan()
         {
             string baglan = constring.ajanda;
-            bool dizin = false;
+            bool baglantivarmi = false;
             SqlConnection connection = new SqlConnection(baglan);
             try
             {
                 connection.Open();
-                dizin = true;
+                baglantivarmi = true;
             }
             catch (Exception ex)
             {
                 string hata = ex.ToString();
-                dizin = false;
+                baglantivarmi = false;
                 connection.Close();
             }
-            if (dizin)
+            if (baglantivarmi)
             {
                 try
                 {
                     SqlCommand cmd = new SqlCommand();
-                    cmd = new SqlCommand();
                     cmd.Connection = connection;
                     cmd.CommandText = "insert into durum (kurumadi,ipadresi,macadresi,baglanma_zamani,aktif_pasif) values (@kurumadi,@ipadresi,@macadresi,@baglanma_zamani,@aktif_pasif)";
                     cmd.Parameters.AddWithValue("@kurumadi", "A*" + KurumAdiCek2());
