@@ -549,7 +549,6 @@ namespace AjansTakip
         public void internetvarmiGuncellebutonu()
         {
             InternetConnectionState Conn = 0;
-            bool isConnected = (Conn & InternetConnectionState.INTERNET_CONNECTION_CONFIGURED) != 0;
             bool returnvalue = InternetGetConnectedState(ref Conn, 0);
             if (returnvalue)
             {
@@ -617,7 +616,6 @@ namespace AjansTakip
         public void internetvarmikontrol()
         {
             InternetConnectionState Conn = 0;
-            bool isConnected = (Conn & InternetConnectionState.INTERNET_CONNECTION_CONFIGURED) != 0;
             bool returnvalue = InternetGetConnectedState(ref Conn, 0);
             if (returnvalue)
             {
@@ -848,9 +846,7 @@ namespace AjansTakip
         public bool onlinedurum()
         {
             InternetConnectionState kontrol = 0;
-            bool baglikontrol = (kontrol & InternetConnectionState.INTERNET_CONNECTION_CONFIGURED) != 0;
-            bool donendeger = InternetGetConnectedState(ref kontrol, 0);
-            return donendeger;
+            return InternetGetConnectedState(ref kontrol, 0);
         }
         public string MD5Sifrele(string sifrelenecekMetin)
         {
