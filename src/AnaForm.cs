@@ -915,27 +915,27 @@ namespace AjansTakip
             string Kurum = "";
             try
             {
-                SQLiteConnection baglantii = new SQLiteConnection();
-                baglantii.ConnectionString = constring.genel;
-                SQLiteCommand dtable = new SQLiteCommand();
-                dtable.Connection = baglantii;
-                dtable.CommandText = "Select FirmaAdi from Ayarlar";
-                if (baglantii.State == ConnectionState.Closed)
+                SQLiteConnection baglan = new SQLiteConnection();
+                baglan.ConnectionString = constring.genel;
+                SQLiteCommand komut = new SQLiteCommand();
+                komut.Connection = baglan;
+                komut.CommandText = "Select FirmaAdi from Ayarlar";
+                if (baglan.State == ConnectionState.Closed)
                 {
-                    baglantii.Open();
+                    baglan.Open();
                 }
-                SQLiteDataReader knck;
-                knck = dtable.ExecuteReader();
-                while (knck.Read())
+                SQLiteDataReader oku;
+                oku = komut.ExecuteReader();
+                while (oku.Read())
                 {
-                    Kurum = knck[0].ToString();
+                    Kurum = oku[0].ToString();
                 }
-                dtable.Dispose();
-                knck.Close();
-                knck.Dispose();
-                if (baglantii.State == ConnectionState.Open)
+                komut.Dispose();
+                oku.Close();
+                oku.Dispose();
+                if (baglan.State == ConnectionState.Open)
                 {
-                    baglantii.Close();
+                    baglan.Close();
                 }
             }
             catch (Exception hata)
@@ -2372,27 +2372,27 @@ namespace AjansTakip
             string Kurum = "Kurum Adı Yazılmamış";
             try
             {
-                SQLiteConnection baglantii = new SQLiteConnection();
-                baglantii.ConnectionString = constring.genel;
-                SQLiteCommand dtable = new SQLiteCommand();
-                dtable.Connection = baglantii;
-                dtable.CommandText = "Select FirmaAdi from Ayarlar";
-                if (baglantii.State == ConnectionState.Closed)
+                SQLiteConnection baglan = new SQLiteConnection();
+                baglan.ConnectionString = constring.genel;
+                SQLiteCommand komut = new SQLiteCommand();
+                komut.Connection = baglan;
+                komut.CommandText = "Select FirmaAdi from Ayarlar";
+                if (baglan.State == ConnectionState.Closed)
                 {
-                    baglantii.Open();
+                    baglan.Open();
                 }
-                SQLiteDataReader knck;
-                knck = dtable.ExecuteReader();
-                while (knck.Read())
+                SQLiteDataReader oku;
+                oku = komut.ExecuteReader();
+                while (oku.Read())
                 {
-                    Kurum = knck[0].ToString();
+                    Kurum = oku[0].ToString();
                 }
-                dtable.Dispose();
-                knck.Close();
-                knck.Dispose();
-                if (baglantii.State == ConnectionState.Open)
+                komut.Dispose();
+                oku.Close();
+                oku.Dispose();
+                if (baglan.State == ConnectionState.Open)
                 {
-                    baglantii.Close();
+                    baglan.Close();
                 }
             }
             catch (Exception hata)
@@ -2571,9 +2571,9 @@ namespace AjansTakip
 
         private void simpleButton5_Click(object sender, EventArgs e) //ayarlar kısmı
         {
-            Ayarlar ayrrr = new Ayarlar() { frmAnaForm = this };
+            Ayarlar ayarform = new Ayarlar() { frmAnaForm = this };
             this.Hide();
-            ayrrr.ShowDialog();
+            ayarform.ShowDialog();
         }
 
         private void AnaForm_FormClosed(object sender, FormClosedEventArgs e)
